@@ -124,6 +124,30 @@ namespace Black_Out
         }
 
         [Fact]
+        public void InformationButtonShowsAMessageBox()
+        {
+            string caption = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form != menu)
+                    {
+                        timer.Stop();
+                        caption = form.Text;
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Press("informationButton");
+            timer.Dispose();
+            Assert.Equal("Black Out", caption);
+        }
+
+        [Fact]
         public void ExitButtonClosesTheForm()
         {
             Press("exitButton");
