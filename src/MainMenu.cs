@@ -79,9 +79,9 @@ namespace Black_Out
 
         private void informationButton_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("Cover Primary Screen, Cover Second Screen and Cover Both Screens turn " +
-                "that monitor, or both, black. The small X at the top right of the black screen brings " +
-                "this menu back, and the X on the menu closes the program.", "Black Out");
+            MessageBox.Show("Cover Primary Screen and Cover Second Screen turn that monitor black, and " +
+                "Cover Both Screens turns both black. The small X at the top right of the black screen " +
+                "brings this menu back. The X on this menu closes the program.", "Black Out");
         }
 
         public void BlackPrimaryScreen_Click(object sender, EventArgs e)
