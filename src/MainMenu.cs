@@ -87,8 +87,8 @@ namespace Black_Out
         public void BlackPrimaryScreen_Click(object sender, EventArgs e)
         {
             // Location is set before maximizing, so Windows maximizes the form on the monitor that
-            // holds it. AllScreens[0] is not guaranteed to be the primary screen.
-            this.Location = Screen.AllScreens[0].WorkingArea.Location;
+            // holds it.
+            this.Location = Screen.PrimaryScreen.WorkingArea.Location;
             this.PseudoExitButton.Visible = true;
             this.Title1.Visible = false;
             this.Title2.Visible = false;
@@ -98,21 +98,20 @@ namespace Black_Out
             this.BlackPrimaryScreen.Visible = false;
             this.BlackSecondaryScreen.Visible = false;
             this.BlackBothScreens.Visible = false;
-            // The close button position is fixed for a 1920-pixel-wide monitor. On a narrower
-            // monitor it falls outside the form.
-            this.PseudoExitButton.Location = new Point(1890, 3);
+            // The close button sits 30 pixels in from the right edge of the monitor.
+            this.PseudoExitButton.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width - 30, 3);
             this.BackColor = Color.Black;
             this.WindowState = FormWindowState.Maximized;
         }
 
         public void BlackSecondaryScreen_Click(object sender, EventArgs e)
         {
-            // With only one monitor, AllScreens[1] would throw, so the click does nothing instead.
+            // With only one monitor there is no second screen, so the click does nothing instead.
             if (Screen.AllScreens.Length < 2)
             {
                 return;
             }
-            this.Location = Screen.AllScreens[1].WorkingArea.Location;
+            this.Location = Array.Find(Screen.AllScreens, screen => !screen.Primary).WorkingArea.Location;
             this.PseudoExitButton.Visible = true;
             this.Title1.Visible = false;
             this.Title2.Visible = false;
@@ -122,7 +121,7 @@ namespace Black_Out
             this.BlackPrimaryScreen.Visible = false;
             this.BlackSecondaryScreen.Visible = false;
             this.BlackBothScreens.Visible = false;
-            this.PseudoExitButton.Location = new Point(1890, 3);
+            this.PseudoExitButton.Location = new Point(Array.Find(Screen.AllScreens, screen => !screen.Primary).WorkingArea.Width - 30, 3);
             this.BackColor = Color.Black;
             this.WindowState = FormWindowState.Maximized;
         }
@@ -138,9 +137,8 @@ namespace Black_Out
             this.BlackPrimaryScreen.Visible = false;
             this.BlackSecondaryScreen.Visible = false;
             this.BlackBothScreens.Visible = false;
-            // The close button position is fixed for a 3840-pixel-wide span (3840 - 30). On other
-            // layouts it can land off-screen or mid-screen.
-            this.PseudoExitButton.Location = new Point(3810, 3);
+            // The close button sits 30 pixels in from the right edge of the combined monitor area.
+            this.PseudoExitButton.Location = new Point(SystemInformation.VirtualScreen.Width - 30, 3);
             this.BackColor = Color.Black;
             // Left and Top of the virtual screen give the top-left corner of the combined monitor
             // area. It can be negative when a monitor sits left of or above the primary one. The
@@ -167,12 +165,11 @@ namespace Black_Out
             Size = new Size(437, 173);
             this.CenterToScreen();
             this.BackColor = Color.SlateGray;
-            // This overrides the CenterToScreen call above. It centers within the primary working
-            // area measured from (0,0), which matches CenterToScreen only when that area starts at
-            // the origin.
+            // This overrides the CenterToScreen call above and centers within the primary working
+            // area.
             this.Location = 
-                new Point((Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2, 
-                (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
+                new Point(Screen.PrimaryScreen.WorkingArea.X + (Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2, 
+                Screen.PrimaryScreen.WorkingArea.Y + (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
             this.PseudoExitButton.Visible = false;
             this.Title1.Visible = true;
             this.Title2.Visible = true;

@@ -87,10 +87,10 @@ namespace Black_Out
         }
 
         [Fact]
-        public void CoverPrimaryScreenBlacksOutTheFirstMonitor()
+        public void CoverPrimaryScreenBlacksOutThePrimaryMonitor()
         {
             Press("BlackPrimaryScreen");
-            AssertBlackedOut(Screen.AllScreens[0].Bounds, new Point(1890, 3));
+            AssertBlackedOut(Screen.PrimaryScreen.Bounds, new Point(1890, 3));
         }
 
         [Fact]
@@ -116,7 +116,7 @@ namespace Black_Out
             Size size = new Size(437, 173);
             WaitFor(() => menu.Size == size);
             Assert.Equal(size, menu.Size);
-            Assert.Equal(new Point((area.Width - 437) / 2, (area.Height - 173) / 2), menu.Location);
+            Assert.Equal(new Point(area.X + (area.Width - 437) / 2, area.Y + (area.Height - 173) / 2), menu.Location);
             Assert.Equal(Color.SlateGray, menu.BackColor);
             Assert.True(Find("BlackPrimaryScreen").Visible);
             Assert.True(Find("exitButton").Visible);
