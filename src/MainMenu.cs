@@ -141,18 +141,16 @@ namespace Black_Out
             this.PseudoExitButton.Location = new Point(SystemInformation.VirtualScreen.Width - 30, 3);
             this.BackColor = Color.Black;
             // Left and Top of the virtual screen give the top-left corner of the combined monitor
-            // area. It can be negative when a monitor sits left of or above the primary one. The
-            // local variable names are crossed: these two hold Left and Top, and the next two hold
-            // Width and Height.
-            int monitorWidth = SystemInformation.VirtualScreen.Left;
-            int monitorHeight = SystemInformation.VirtualScreen.Top;
-            int monitorLeft = SystemInformation.VirtualScreen.Width;
-            int monitorTop = SystemInformation.VirtualScreen.Height;
+            // area. It can be negative when a monitor sits left of or above the primary one.
+            int monitorLeft = SystemInformation.VirtualScreen.Left;
+            int monitorTop = SystemInformation.VirtualScreen.Top;
+            int monitorWidth = SystemInformation.VirtualScreen.Width;
+            int monitorHeight = SystemInformation.VirtualScreen.Height;
             // Size is set before Location and the window stays in Normal state, because maximizing
             // would fill only one monitor. With two 1920x1080 monitors side by side the window
             // becomes 3840x1080.
-            Size = new Size(monitorLeft, monitorTop);
-            this.Location = new Point(monitorWidth, monitorHeight);
+            Size = new Size(monitorWidth, monitorHeight);
+            this.Location = new Point(monitorLeft, monitorTop);
         }
 
         private void PseudoExitButton_Click(object sender, EventArgs e)
