@@ -67,7 +67,7 @@ namespace Black_Out
         }
 
 
-        public void Console_Load(object sender, EventArgs e)
+        public void MainMenu_Load(object sender, EventArgs e)
         {
             this.CenterToScreen();
         }
@@ -357,7 +357,7 @@ namespace Black_Out
             this.Name = "MainMenu";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Black Out";
-            this.Load += new System.EventHandler(this.Console_Load);
+            this.Load += new System.EventHandler(this.MainMenu_Load);
             this.ResumeLayout(false);
 
         }
